@@ -49,6 +49,7 @@ namespace DWL4500_Graphical_Display
                 mainform = new MainForm();
 
                 serial_init = new SerialInitialization();
+                serial_init.mainform = mainform;
                 
                 if (comboBox_comm.Text.Equals("USB"))
                 {
@@ -76,7 +77,7 @@ namespace DWL4500_Graphical_Display
                     mainform.Show();
                 }
 
-
+                mode = mainform.Commode;
             }
 
 
