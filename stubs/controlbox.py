@@ -5,6 +5,7 @@
 #   usage: controlbox.py PATH [SENSOR ...]     e.g. controlbox.py /dev/ttyUSB0 1 3
 import os
 import pty
+import signal
 import sys
 import termios
 import time
@@ -13,6 +14,7 @@ import tty
 path = sys.argv[1]
 status = " ".join(["SENSORS"] + sys.argv[2:]) + "\n"
 
+signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
 master, slave = pty.openpty()
 tty.setraw(slave)
 if os.path.lexists(path):
@@ -24,7 +26,7 @@ try:
         termios.tcflush(slave, termios.TCIFLUSH)
         os.write(master, status.encode())
         time.sleep(1)
-except KeyboardInterrupt:
+except (KeyboardInterrupt, SystemExit):
     pass
 finally:
     os.remove(path)
