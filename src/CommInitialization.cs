@@ -33,9 +33,9 @@ namespace DWL4500_Graphical_Display
         private void button_select_Click(object sender, EventArgs e)
         {
 
-            // The designer sets this text as the placeholder, so matching it means no mode was
-            // picked from the list.
-            if (comboBox_comm.Text.Equals("Communication Mode"))
+            // Only a mode from the list is taken: the designer's placeholder "Communication Mode",
+            // an empty box or any other typed text means no mode was picked.
+            if (!comboBox_comm.Items.Contains(comboBox_comm.Text))
             {
                 MessageBox.Show("Please select the communication mode!!", "LorviNia® DWL4500XY PC SYNC Basic", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

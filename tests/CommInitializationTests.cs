@@ -16,11 +16,15 @@ namespace DWL4500_Graphical_Display.Tests
             }
         }
 
-        [Fact]
-        public void Select_without_a_mode_warns_and_the_dialog_stays()
+        [Theory]
+        [InlineData(null)]
+        [InlineData("")]
+        [InlineData("Serial")]
+        public void Select_without_a_mode_warns_and_the_dialog_stays(string typed)
         {
             using (var run = new ProgramRun())
             {
+                if (typed != null) run.Do(() => ProgramRun.Get<ComboBox>(run.Start, "comboBox_comm").Text = typed);
                 run.Click(run.Start, "button_select");
                 Assert.Equal("Please select the communication mode!!", run.CloseMessageBox());
 
