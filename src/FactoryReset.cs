@@ -58,12 +58,12 @@ namespace DWL4500_Graphical_Display
             diff = System.DateTime.Now - start;
 
           
-            if (Convert.ToInt16(diff.Seconds) <= max_timer_count)
+            if (diff.Seconds <= max_timer_count)
             {
                 // Seconds is the 0-59 part of the elapsed span, which within the 35 s limit equals
                 // whole seconds elapsed. Three percent per second: 26 s gives 78, and 27 s gives
                 // 81, which the next step rounds up to 100.
-                progressBar_count.Value = Convert.ToInt16(diff.Seconds * progressbar_divider);
+                progressBar_count.Value = diff.Seconds * progressbar_divider;
                 
                 // Completing at 27 s stops the timer before seconds times 3 can pass the bar's
                 // default Maximum of 100 (34 s would give 102).
