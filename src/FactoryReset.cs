@@ -26,7 +26,7 @@ namespace DWL4500_Graphical_Display
                 
         private int button_click_counter = 0,  max_timer_count = 35;
        
-        const int progressbar_divider = 3;
+        const int progressbar_multiplier = 3;
 
         System.DateTime start;
         System.TimeSpan diff;
@@ -63,7 +63,7 @@ namespace DWL4500_Graphical_Display
                 // Seconds is the 0-59 part of the elapsed span, which within the 35 s limit equals
                 // whole seconds elapsed. Three percent per second: 26 s gives 78, and 27 s gives
                 // 81, which the next step rounds up to 100.
-                progressBar_count.Value = diff.Seconds * progressbar_divider;
+                progressBar_count.Value = diff.Seconds * progressbar_multiplier;
                 
                 // Completing at 27 s stops the timer before seconds times 3 can pass the bar's
                 // default Maximum of 100 (34 s would give 102).
