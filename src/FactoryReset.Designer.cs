@@ -94,7 +94,7 @@ namespace DWL4500_Graphical_Display
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Sensor Factory Reset";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.Calibration_Load);
+            this.Load += new System.EventHandler(this.FactoryReset_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

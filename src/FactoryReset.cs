@@ -36,7 +36,7 @@ namespace DWL4500_Graphical_Display
         public bool reset_step_done = false;
         public bool reset_entered = false;
 
-        private void Calibration_Load(object sender, EventArgs e)
+        private void FactoryReset_Load(object sender, EventArgs e)
         {
             
         }
