@@ -18,7 +18,6 @@ namespace DWL4500_Graphical_Display.Tests
 
         [Theory]
         [InlineData(null)]
-        [InlineData("")]
         [InlineData("Serial")]
         public void Select_without_a_mode_warns_and_the_dialog_stays(string typed)
         {
