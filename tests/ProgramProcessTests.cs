@@ -11,7 +11,7 @@ namespace DWL4500_Graphical_Display.Tests
     // program itself and clicks through it as a user does.
     public class ProgramProcessTests
     {
-        static string Xdotool(string arguments)
+        internal static string Xdotool(string arguments)
         {
             var xdotool = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true });
             string output = xdotool.StandardOutput.ReadToEnd().Trim();

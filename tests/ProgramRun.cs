@@ -25,6 +25,17 @@ namespace DWL4500_Graphical_Display.Tests
             ui.Start();
             Assert.True(SpinWait.SpinUntil(() => Application.OpenForms.OfType<CommInitialization>().Any(f => f.Visible), 20000));
             Start = Application.OpenForms.OfType<CommInitialization>().First();
+            OnScreen(Start);
+        }
+
+        // Visible is set before the X server shows the window. Waits, as a user does, until the form's
+        // own window is on screen and the program has taken in its showing: changing a box's text sooner
+        // lets Mono lay out that text box mid-change, which throws and ends the program.
+        public void OnScreen(Form form)
+        {
+            string window = Do(() => form.Handle.ToString());
+            Assert.True(SpinWait.SpinUntil(() => ProgramProcessTests.Xdotool("search --onlyvisible --name \"\"").Split('\n').Contains(window), 20000), form.Name + " not on screen");
+            Do(() => { });
         }
 
         public T Do<T>(Func<T> action) { return (T)Start.Invoke(action); }

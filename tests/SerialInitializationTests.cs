@@ -44,6 +44,7 @@ namespace DWL4500_Graphical_Display.Tests
             using (var run = new ProgramRun())
             {
                 SerialInitialization serial = run.Select<SerialInitialization>("RS232");
+                run.OnScreen(serial);
                 run.Do(() => ProgramRun.Get<ComboBox>(serial, "comboBox_port").SelectedItem = ControlBox.Port);
                 run.Click(serial, "button_connect");
 
